@@ -233,6 +233,7 @@ namespace TaldaVia
             //
             //timer1
             //
+            this.timer1.Enabled = true;
             this.timer1.Interval = 1000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             //
