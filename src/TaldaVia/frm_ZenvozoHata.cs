@@ -99,9 +99,9 @@ namespace TaldaVia
             GroupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.pbUyari).BeginInit();
             this.SuspendLayout();
-            ((DevExpress.XtraEditors.BaseStyleControl)this.btnTamam).Appearance.Font = new System.Drawing.Font("Verdana", 10F);
-            ((DevExpress.XtraEditors.BaseStyleControl)this.btnTamam).Appearance.Options.UseFont = true;
-            ((DevExpress.XtraEditors.BaseButton)this.btnTamam).ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.btnTamam.Appearance.Font = new System.Drawing.Font("Verdana", 10F);
+            this.btnTamam.Appearance.Options.UseFont = true;
+            this.btnTamam.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
             this.btnTamam.Image = global::TaldaVia.Properties.Resources.li;
             this.btnTamam.Location = new System.Drawing.Point(308, 350);
             this.btnTamam.Name = "btnTamam";

@@ -22,9 +22,11 @@ namespace DevExpress.XtraEditors
         public AppearanceOptions Options { get; } = new AppearanceOptions();
     }
 
-    public class BaseStyleControl : Button
+    public class SimpleButton : Button
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public Controls.BorderStyles ButtonStyle { get; set; }
 
         // The text is drawn in Appearance.Font when Appearance.Options.UseFont is set.
         public override Font Font
@@ -32,14 +34,5 @@ namespace DevExpress.XtraEditors
             get { return Appearance.Options.UseFont && Appearance.Font != null ? Appearance.Font : base.Font; }
             set { base.Font = value; }
         }
-    }
-
-    public class BaseButton : BaseStyleControl
-    {
-        public Controls.BorderStyles ButtonStyle { get; set; }
-    }
-
-    public class SimpleButton : BaseButton
-    {
     }
 }
