@@ -259,24 +259,24 @@ namespace TaldaVia
             this.PerformLayout();
 
         }
-        private System.Exception ZenvozoException;
+        private System.Exception hataException;
         public void Hata_Goster(object sender, object p_Exception, string p_HataEvent, string modul)
         {
             this.Text = modul;
             if (p_Exception.GetType().ToString() == "System.Exception")//General Exceptions
             {
-                this.ZenvozoException = (Exception)p_Exception;
-                hataMesaj = this.ZenvozoException.Message;
+                this.hataException = (Exception)p_Exception;
+                hataMesaj = this.hataException.Message;
             }
             else if (p_Exception.GetType().ToString() == "System.Data.OracleClient.OracleException")//Oracle exceptions
             {
-                this.ZenvozoException = (System.Data.OracleClient.OracleException)p_Exception;
+                this.hataException = (System.Data.OracleClient.OracleException)p_Exception;
                 hataMesaj = this.GetOracleErrorMessage(((System.Data.OracleClient.OracleException)p_Exception).Code, ((System.Data.OracleClient.OracleException)p_Exception).Message);
             }
             else
             {
-                this.ZenvozoException = (Exception)p_Exception;
-                hataMesaj = this.ZenvozoException.Message;
+                this.hataException = (Exception)p_Exception;
+                hataMesaj = this.hataException.Message;
             }
             if (sender != null)
             {
@@ -293,7 +293,7 @@ namespace TaldaVia
             }
 
             hataOlay = p_HataEvent;
-            this.txtErrDetail.Text = this.ZenvozoException.ToString();
+            this.txtErrDetail.Text = this.hataException.ToString();
             this.lbMesaj.Text = hataMesaj;
             this.lbOlay.Text = hataOlay;
 
